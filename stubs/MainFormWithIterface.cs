@@ -11,8 +11,7 @@ namespace MainFormWithIterface
 
 	public static class BuildRoadExtension
 	{
-		// Each road asked for: the method's first name and the profile ids, in order.
-		public static List<(string method, List<ulong> ids)> Roads = new List<(string method, List<ulong> ids)>();
+		public static List<(string method, List<ulong> ids)> Roads = new();
 
 		public static void BuildRoad(this IDrawMethod method, List<ulong> tempIds)
 		{

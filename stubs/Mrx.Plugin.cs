@@ -21,12 +21,12 @@ namespace Mrx.Plugin
 	{
 		public Point[] Vertices;
 		public bool Closed;
-		public Dictionary<string, string> XData = new Dictionary<string, string>();
+		public Dictionary<string, string> XData = new();
 	}
 
 	public static class CCreateObject
 	{
-		public static Dictionary<ulong, DrawnObject> Objects = new Dictionary<ulong, DrawnObject>();
+		public static Dictionary<ulong, DrawnObject> Objects = new();
 
 		public static ulong CreatePline(ref Point first, int count, bool closed)
 		{
@@ -35,23 +35,14 @@ namespace Mrx.Plugin
 			return id;
 		}
 
-		// Counter-clockwise about the Z axis through the origin.
 		public static void ObjectTransform_Z(ulong id, double angle)
 		{
-			Point[] v = Objects[id].Vertices;
-			for (int i = 0; i < v.Length; i++)
-			{
-				v[i] = new Point(v[i].X * Math.Cos(angle) - v[i].Y * Math.Sin(angle), v[i].X * Math.Sin(angle) + v[i].Y * Math.Cos(angle), v[i].Z);
-			}
+			Objects[id].Vertices = Array.ConvertAll(Objects[id].Vertices, p => new Point(p.X * Math.Cos(angle) - p.Y * Math.Sin(angle), p.X * Math.Sin(angle) + p.Y * Math.Cos(angle), p.Z));
 		}
 
 		public static void ObjectMove(ulong id, Point from, Point to)
 		{
-			Point[] v = Objects[id].Vertices;
-			for (int i = 0; i < v.Length; i++)
-			{
-				v[i] = new Point(v[i].X + to.X - from.X, v[i].Y + to.Y - from.Y, v[i].Z + to.Z - from.Z);
-			}
+			Objects[id].Vertices = Array.ConvertAll(Objects[id].Vertices, p => new Point(p.X + to.X - from.X, p.Y + to.Y - from.Y, p.Z + to.Z - from.Z));
 		}
 	}
 

@@ -10,8 +10,8 @@ public class DrawMethodTests
 	[Fact]
 	public void DrawsTurnsMovesAndStoresOneProfile()
 	{
-		Dictionary<string, double> d = new Dictionary<string, double> { ["GBBGH"] = 0.6, ["H1"] = 1, ["W1"] = 0.5, ["x"] = 10, ["y"] = 20, ["z"] = 3, ["北偏角"] = Math.PI / 2, ["右偏角"] = 90 };
-		List<ulong> tempIds = new List<ulong>();
+		Dictionary<string, double> d = new() { ["GBBGH"] = 0.6, ["H1"] = 1, ["W1"] = 0.5, ["x"] = 10, ["y"] = 20, ["z"] = 3, ["北偏角"] = Math.PI / 2, ["右偏角"] = 90 };
+		List<ulong> tempIds = new();
 		Assert.Equal(new[] { "GBBGz" }, new GBBGz().DrawMethod().methodTextList);
 		new GBBGz().DrawMethod().action(new Dictionary<string, string> { ["name"] = "rail" }, d, tempIds);
 		DrawnObject drawn = CCreateObject.Objects[Assert.Single(tempIds)];
