@@ -38,7 +38,7 @@ namespace DrawMethod_GBBGz
 			// The 14 vertices lie in the local XZ plane (Y is 0), with the top edge at 2.5 -
 			// depth, which works out to -H1. For example, with H1 = 1 and W1 = 0.5, the top sits
 			// at z = -1 and the first vertex at x = -1.7.
-			Point[] array = new Point[14]
+			Point[] vertices = new Point[14]
 			{
 				new Point(0.0 - w1 - 0.8 - 0.15 - 0.25, 0, 2.5 - depth),
 				new Point(0.0 - w1 - 0.8 - 0.15, 0, 2.5 - depth - 0.02),
@@ -56,7 +56,7 @@ namespace DrawMethod_GBBGz
 				new Point(0.0 - w1 - 0.8 - 0.15 - 0.25, 0, 2.5 - depth - railHeight - 0.35)
 			};
 			// The polyline is closed, so the last vertex joins back to the first.
-			ulong id = CCreateObject.CreatePline(ref array[0], array.Length, true);
+			ulong id = CCreateObject.CreatePline(ref vertices[0], vertices.Length, true);
 			// The rotation is applied before the move, so it pivots about the local origin rather
 			// than about the target position.
 			CCreateObject.ObjectTransform_Z(id, angle);
@@ -68,9 +68,9 @@ namespace DrawMethod_GBBGz
 			}
 			// Every dimension, including the position and angles, is stored as text on the new
 			// object.
-			foreach (KeyValuePair<string, double> item2 in d)
+			foreach (KeyValuePair<string, double> item in d)
 			{
-				Tools.AddXData(id, item2.Key, item2.Value.ToString());
+				Tools.AddXData(id, item.Key, item.Value.ToString());
 			}
 			tempIds.Add(id);
 		}
