@@ -60,8 +60,7 @@ namespace DrawMethod_GBBGz
 			// The rotation is applied before the move, so it pivots about the local origin rather
 			// than about the target position.
 			CCreateObject.ObjectTransform_Z(id, angle);
-			Point translate = default(Point);
-			CCreateObject.ObjectMove(id, translate, new Point(x, y, z));
+			CCreateObject.ObjectMove(id, default(Point), new Point(x, y, z));
 			foreach (KeyValuePair<string, string> item in s)
 			{
 				Tools.AddXData(id, item.Key, item.Value);
