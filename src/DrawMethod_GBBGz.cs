@@ -38,7 +38,7 @@ namespace DrawMethod_GBBGz
 			// The 14 vertices lie in the local XZ plane (Y is 0), with the top edge at 2.5 -
 			// depth, which works out to -H1. For example, with H1 = 1 and W1 = 0.5, the top sits
 			// at z = -1 and the first vertex at x = -1.7.
-			Point[] vertices = new Point[14]
+			Point[] vertices = new Point[]
 			{
 				new Point(0.0 - w1 - 0.8 - 0.15 - 0.25, 0, 2.5 - depth),
 				new Point(0.0 - w1 - 0.8 - 0.15, 0, 2.5 - depth - 0.02),
